@@ -148,6 +148,7 @@ public class main_menu_1 : MonoBehaviour
     }
     public void mission_btn_pressed(int mission_no1)
     {
+        mission_no = mission_no1;
     }
     public void back_of_mission_pressed()
     {

@@ -37,8 +37,9 @@ public class menu_tests
     [Fact]
     public void level_button_hands_level_and_requests_ad_once_released()
     {
+        menu.mission_btn_pressed(1);
         menu.level_btn_pressed(3);
-        Assert.True(GameManager.level_no == 3 && menu.stor_panel.activeSelf && said.Contains("ad requested"));
+        Assert.True(GameManager.level_no == 23 && menu.stor_panel.activeSelf && said.Contains("ad requested"));
         GameObject date = GameObject.Find("read_date");
         date.GetComponent<read_date>().release_date = "2999-01-01";
         date.SendMessage("Start");
