@@ -146,9 +146,9 @@ public class main_menu_1 : MonoBehaviour
         Application.OpenURL(links.more_games_link);
         Camera.main.SendMessage("Click");
     }
-    public void mission_btn_pressed(int mission_no1)
+    public void mission_btn_pressed(int mission_no_pressed)
     {
-        mission_no = mission_no1;
+        mission_no = mission_no_pressed;
     }
     public void back_of_mission_pressed()
     {
